@@ -1,0 +1,8 @@
+namespace GalleryCreator
+{
+    public enum AdvancedTabPage
+    {
+        TabHome,
+        TabMaster
+    }
+}

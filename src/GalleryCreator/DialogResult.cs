@@ -1,0 +1,8 @@
+namespace GalleryCreator
+{
+    public enum DialogResult
+    {
+        OK,
+        Cancel
+    }
+}

@@ -1,0 +1,8 @@
+namespace GalleryCreator
+{
+    public enum DonatedResult
+    {
+        Donated,
+        Default
+    }
+}

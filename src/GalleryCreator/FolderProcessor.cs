@@ -1,0 +1,33 @@
+using System.IO;
+
+namespace GalleryCreator
+{
+    public class FolderProcessor : BaseMediaProcessor
+    {
+        public void Process(Folder item, string currentDirectory, bool processNewImagesOnly)
+        {
+            if (currentDirectory.Length > 0)
+            {
+                currentDirectory = currentDirectory.Substring(1, currentDirectory.Length - 1);
+            }
+
+            string fileName = (item.FileName == "..") ? Settings.FolderUpFileName : Settings.FolderFileName;
+
+            string sourceFile = $@"{Settings.OutputFolderWithBackslash}{Settings.LibraryFolderName}\images\{fileName}";
+            string destFile = $@"{Settings.OutputFolderWithBackslash}{currentDirectory}\{Settings.MediaFolderName}\{Settings.ThumbsFolderName}\{fileName}";
+
+            //CHECK CREATION RULE
+            if (CheckCreateRule(destFile, processNewImagesOnly))
+            {
+                if (Settings.ThumbWidth > 128 && Settings.ThumbHeight > 128) //JUST COPY
+                {
+                    File.Copy(sourceFile, destFile, true);
+                }
+                else //RESIZE
+                {
+                    CreateResizedImage(sourceFile, destFile, 64, 64, true, false, Settings.ImageQuality);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalleryCreator
+{
+    public enum FormElement
+    {
+        TextBoxSourceFolder,
+        TextBoxOutputFolder,
+        TextBoxLinkHome,
+        TextBoxLinkCustomHtmlIndex,
+        TextBoxMaster
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalleryCreator
+{
+    /// <summary>
+    /// Mirrors System.Windows.Forms.MessageBoxButtons
+    /// </summary>
+    public enum MessageButtons
+    {
+        OK,
+        OKCancel
+    }
+}

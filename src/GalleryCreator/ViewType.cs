@@ -1,0 +1,8 @@
+namespace GalleryCreator
+{
+    public enum ViewType
+    {
+        WinForms,
+        Console
+    }
+}
