@@ -92,7 +92,8 @@ namespace GalleryCreator
                     {
                         var foProcess = new Process { StartInfo = { FileName = _settings.OutputFolderWithBackslash + htmlMetadata.IndexFileName } };
 
-                        foProcess.Start();
+                        try { foProcess.Start(); }
+                        catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", "\"" + foProcess.StartInfo.FileName + "\""); }
                     }
 
                     // Done: Notify the complete event
@@ -161,7 +162,7 @@ namespace GalleryCreator
         {
             if (level != 0)
             {
-                workingDirectory = workingDirectory + "\\" + folder.FileName;
+                workingDirectory = workingDirectory + Path.DirectorySeparatorChar + folder.FileName;
             }
 
             _fileSystemManager.CreateAuxFolders(htmlMetadata, workingDirectory);

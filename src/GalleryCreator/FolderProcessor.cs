@@ -13,8 +13,8 @@ namespace GalleryCreator
 
             string fileName = (item.FileName == "..") ? Settings.FolderUpFileName : Settings.FolderFileName;
 
-            string sourceFile = $@"{Settings.OutputFolderWithBackslash}{Settings.LibraryFolderName}\images\{fileName}";
-            string destFile = $@"{Settings.OutputFolderWithBackslash}{currentDirectory}\{Settings.MediaFolderName}\{Settings.ThumbsFolderName}\{fileName}";
+            string sourceFile = $"{Settings.OutputFolderWithBackslash}{Settings.LibraryFolderName}{Path.DirectorySeparatorChar}images{Path.DirectorySeparatorChar}{fileName}";
+            string destFile = $"{Settings.OutputFolderWithBackslash}{currentDirectory}{Path.DirectorySeparatorChar}{Settings.MediaFolderName}{Path.DirectorySeparatorChar}{Settings.ThumbsFolderName}{Path.DirectorySeparatorChar}{fileName}";
 
             //CHECK CREATION RULE
             if (CheckCreateRule(destFile, processNewImagesOnly))

@@ -217,7 +217,7 @@ namespace GalleryCreator
                     mainSb.AppendFormat("<span id='currentGalleryLocation'>{0}</span>", _settings.GalleryName);
                 else
                 {
-                    string[] sections = workingDirectory.Split('\\');
+                    string[] sections = workingDirectory.Split(Path.DirectorySeparatorChar);
 
                     var crumbs = new List<BreadCrumbsInfo>();
 
@@ -296,7 +296,7 @@ namespace GalleryCreator
             else if (!_settings.IsStrip)
                 gsbThumbsHtml.Append("</body>\r\n</html>");
 
-            string fileName = _settings.OutputFolderWithBackslash + workingDirectory + "\\" + _GetIndexFName(iPage, htmlMetadata);
+            string fileName = _settings.OutputFolderWithBackslash + workingDirectory + Path.DirectorySeparatorChar + _GetIndexFName(iPage, htmlMetadata);
             string html = gsbThumbsHtml.ToString();
             return FileWorks.CreateFile(fileName, ref html, _view.Type);
         }

@@ -33,7 +33,7 @@ namespace GalleryCreator
                 _view.SelectTabPage(AdvancedTabPage.TabHome);
                 _view.Focus(FormElement.TextBoxLinkHome);
 
-                if (_view.ShowDialog("No Link Home", "You have selected to add a link to home (parent) folder, but have not specified the text for this link. Proceed anyway?", MessageButtons.OKCancel, MessageIcon.Warning) != MessageResult.OK)
+                if (_view.ShowDialog("No Link Home", "You have selected to add a link to home (parent) folder, but have not specified the text for this link. Proceed anyway?", MessageButtons.OKCancel, MessageIcon.Warning) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -45,7 +45,7 @@ namespace GalleryCreator
                 _view.SelectTabPage(AdvancedTabPage.TabHome);
                 _view.Focus(FormElement.TextBoxLinkCustomHtmlIndex);
 
-                if (_view.ShowDialog("No Link Home", "You have selected to add a custom HTML as a link to home (parent) folder, but have not specified the HTML code for index page. Proceed anyway?", MessageButtons.OKCancel, MessageIcon.Warning) != MessageResult.OK)
+                if (_view.ShowDialog("No Link Home", "You have selected to add a custom HTML as a link to home (parent) folder, but have not specified the HTML code for index page. Proceed anyway?", MessageButtons.OKCancel, MessageIcon.Warning) != DialogResult.OK)
                 {
                     return false;
                 }

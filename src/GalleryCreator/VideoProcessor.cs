@@ -13,9 +13,9 @@ namespace GalleryCreator
 
 			// Copy thumbnail
 			bool isDefault = (item.Preview == null || !File.Exists(@item.Preview.File));
-			string source = isDefault ? Settings.OutputFolderWithBackslash + Settings.LibraryFolderName + "\\" + Settings.LibVideoboxFolderName + "\\images\\" + Settings.DefaultVideoPreviewFileName : item.Preview.File;
+			string source = isDefault ? Settings.OutputFolderWithBackslash + Settings.LibraryFolderName + Path.DirectorySeparatorChar + Settings.LibVideoboxFolderName + Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar + Settings.DefaultVideoPreviewFileName : item.Preview.File;
 			string fileThumb = Path.GetFileName(source);
-			string destFileThumb = Settings.OutputFolderWithBackslash + currentDirectory + "\\" + Settings.MediaFolderName + "\\" + Settings.ThumbsFolderName + "\\" + fileThumb;
+			string destFileThumb = Settings.OutputFolderWithBackslash + currentDirectory + Path.DirectorySeparatorChar + Settings.MediaFolderName + Path.DirectorySeparatorChar + Settings.ThumbsFolderName + Path.DirectorySeparatorChar + fileThumb;
             if (BaseMediaProcessor.CheckCreateRule(destFileThumb, processNewImagesOnly))
             {
             	if(isDefault)
@@ -39,7 +39,7 @@ namespace GalleryCreator
             }
 			
 			// Copy locally video file
-			string destFile = Settings.OutputFolderWithBackslash + currentDirectory + "\\" + Settings.MediaFolderName + "\\" + Settings.VideoFolderName + "\\" + item.FileName;
+			string destFile = Settings.OutputFolderWithBackslash + currentDirectory + Path.DirectorySeparatorChar + Settings.MediaFolderName + Path.DirectorySeparatorChar + Settings.VideoFolderName + Path.DirectorySeparatorChar + item.FileName;
 			if (BaseMediaProcessor.CheckCreateRule(destFile, processNewImagesOnly))
 			{
 				File.Copy(item.File, destFile, true);

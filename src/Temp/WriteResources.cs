@@ -18,23 +18,23 @@ namespace GalleryCreator
 
 		private static void WriteGallery()
 		{
-			string write_path=@"E:\Projects\Tortevik.NET\WebGalleryCreator\trunk\GalleryCreator\library-g4.resources";
+			string write_path="library-g4.resources";
 			ResourceWriter rw=new ResourceWriter(write_path);
 			try
 			{
-				string path1=@"E:\Projects\Tortevik.NET\WebGalleryCreator\trunk\GalleryCreator\library-g4\";
+				string path1="library-g4"+Path.DirectorySeparatorChar;
 				string resource_name1="default";
 				WriteBox(rw, path1, resource_name1);
 				
-                string path2=@"E:\Projects\Tortevik.NET\WebGalleryCreator\trunk\GalleryCreator\library-g4\lytebox\";
+                string path2="library-g4"+Path.DirectorySeparatorChar+"lytebox"+Path.DirectorySeparatorChar;
                 string resource_name2="lytebox";
 				WriteBox(rw, path2, resource_name2);
 				
-                string path3=@"E:\Projects\Tortevik.NET\WebGalleryCreator\trunk\GalleryCreator\library-g4\swf\";
+                string path3="library-g4"+Path.DirectorySeparatorChar+"swf"+Path.DirectorySeparatorChar;
                 string resource_name3="swf";
 				WriteBox(rw, path3, resource_name3);
 
-                string path4=@"E:\Projects\Tortevik.NET\WebGalleryCreator\trunk\GalleryCreator\library-g4\videobox\";
+                string path4="library-g4"+Path.DirectorySeparatorChar+"videobox"+Path.DirectorySeparatorChar;
                 string resource_name4="videobox";
 				WriteBox(rw, path4, resource_name4);
 			}

@@ -88,7 +88,7 @@ namespace GalleryCreator
 		{
 			string targetFolder = String.IsNullOrEmpty(currentDirectory)
 				? _settings.OutputFolderWithBackslash
-				: _settings.OutputFolderWithBackslash + currentDirectory + "\\";
+				: _settings.OutputFolderWithBackslash + currentDirectory + Path.DirectorySeparatorChar;
 
 			try
 			{
@@ -96,16 +96,16 @@ namespace GalleryCreator
 				Directory.CreateDirectory(targetFolder + mediaFolderName);
 				if (htmlMetadata.IncludeLytebox)
 				{
-					Directory.CreateDirectory(targetFolder + mediaFolderName + "\\" + _settings.PhotosFolderName);
+					Directory.CreateDirectory(targetFolder + mediaFolderName + Path.DirectorySeparatorChar + _settings.PhotosFolderName);
 				}
 				if (_settings.IncludeOriginals)
 				{
-					Directory.CreateDirectory(targetFolder + mediaFolderName + "\\" + _settings.OriginalFolderName);
+					Directory.CreateDirectory(targetFolder + mediaFolderName + Path.DirectorySeparatorChar + _settings.OriginalFolderName);
 				}
-				Directory.CreateDirectory(targetFolder + mediaFolderName + "\\" + _settings.ThumbsFolderName);
+				Directory.CreateDirectory(targetFolder + mediaFolderName + Path.DirectorySeparatorChar + _settings.ThumbsFolderName);
 				if (htmlMetadata.IncludeVideobox)
 				{
-					Directory.CreateDirectory(targetFolder + mediaFolderName + "\\" + _settings.VideoFolderName);
+					Directory.CreateDirectory(targetFolder + mediaFolderName + Path.DirectorySeparatorChar + _settings.VideoFolderName);
 				}
 				return true;
 			}
@@ -125,19 +125,19 @@ namespace GalleryCreator
 			try
 			{
 				Directory.CreateDirectory(destFolderWithBackslash + libFolderName);
-				Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\images");
+				Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + "images");
 
 				if (htmlMetadata.IncludeLytebox)
 				{
-					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\" + _settings.LibLyteboxFolderName);
-					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\" + _settings.LibLyteboxFolderName + "\\images");
+					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + _settings.LibLyteboxFolderName);
+					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + _settings.LibLyteboxFolderName + Path.DirectorySeparatorChar + "images");
 				}
 
 				if (htmlMetadata.IncludeVideobox)
 				{
-					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\" + _settings.LibSwfFolderName);
-					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\" + _settings.LibVideoboxFolderName);
-					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + "\\" + _settings.LibVideoboxFolderName + "\\images");
+					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + _settings.LibSwfFolderName);
+					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + _settings.LibVideoboxFolderName);
+					Directory.CreateDirectory(destFolderWithBackslash + libFolderName + Path.DirectorySeparatorChar + _settings.LibVideoboxFolderName + Path.DirectorySeparatorChar + "images");
 				}
 				return true;
 			}
@@ -156,7 +156,7 @@ namespace GalleryCreator
 		public bool CreateCss()
 		{
 			string thumbCss = _cssProvider.GetCss();
-			string fileName = _settings.OutputFolderWithBackslash + _settings.LibraryFolderName + "\\thumbs.css";
+			string fileName = _settings.OutputFolderWithBackslash + _settings.LibraryFolderName + Path.DirectorySeparatorChar + "thumbs.css";
 			return FileWorks.CreateFile(fileName, ref thumbCss, _view.Type);
 		}
 
@@ -168,7 +168,7 @@ namespace GalleryCreator
 		public bool CreateLibraryFiles(HtmlMetadata htmlMetadata)
 		{
 			ResourceManager rm = new ResourceManager(_settings.LibResourceFileName, Assembly.GetExecutingAssembly());
-			string libFolder = _settings.OutputFolderWithBackslash + _settings.LibraryFolderName + "\\";
+			string libFolder = _settings.OutputFolderWithBackslash + _settings.LibraryFolderName + Path.DirectorySeparatorChar;
 			ICollection<string> libs = _settings.Libs;
 
 			foreach (string lib in libs)
@@ -180,7 +180,7 @@ namespace GalleryCreator
 				//-------------------------------------------------------------------------
 				#endregion
 
-				string libfol = libFolder + (lib == "default" ? "" : lib + "\\");
+				string libfol = libFolder + (lib == "default" ? "" : lib + Path.DirectorySeparatorChar);
 				_CreateBoxFiles(rm, lib, libfol, _view.Type);
 			}
 			return true;
@@ -203,7 +203,7 @@ namespace GalleryCreator
 				if (_regex.IsMatch(fileName))
 				{
 					// file is an image
-					((Image)rm.GetObject(resFileName)).Save(libFolder + "images\\" + fileName);
+					((Image)rm.GetObject(resFileName)).Save(libFolder + "images" + Path.DirectorySeparatorChar + fileName);
 				}
 				else // file is not image
 				{
@@ -256,7 +256,7 @@ namespace GalleryCreator
 			{
 				foreach (var subfolder in arrFolders)
 				{
-					string subFldr = item + "\\" + Path.GetFileName(subfolder);
+					string subFldr = item + Path.DirectorySeparatorChar + Path.GetFileName(subfolder);
 
 					var fol = new Folder { File = subfolder, Parent = parent };
 					BaseItem[] files = _GetFiles(subFldr, extension);

@@ -168,7 +168,7 @@ namespace GalleryCreator
 		// unmanaged (readonly) settings
 		public string OutputFolderWithBackslash
 		{
-			get { return GalleryCreator.FileWorks.RemoveBS(OutputFolder) + "\\"; }
+			get { return GalleryCreator.FileWorks.RemoveBS(OutputFolder) + System.IO.Path.DirectorySeparatorChar; }
 		}
 		public string GalleryName
 		{
@@ -301,7 +301,7 @@ namespace GalleryCreator
 		public void Reset()
 		{
 			SourceFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures);
-			OutputFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\My Web Galleries";
+			OutputFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + System.IO.Path.DirectorySeparatorChar + "My Web Galleries";
 
 			ThumbWidth = 180;
 			ThumbHeight = 180;

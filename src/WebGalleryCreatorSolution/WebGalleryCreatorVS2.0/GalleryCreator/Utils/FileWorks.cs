@@ -11,7 +11,7 @@ namespace GalleryCreator
 		public static string RemoveBS(string strPath)
 		{
 			strPath = strPath.Trim();
-			if (strPath.Length > 0 && strPath.Substring(strPath.Length - 1) == "\\")
+			if (strPath.Length > 0 && strPath.Substring(strPath.Length - 1) == Path.DirectorySeparatorChar.ToString())
 			{
 				strPath = strPath.Substring(0, strPath.Length - 1);
 			}
@@ -20,9 +20,9 @@ namespace GalleryCreator
 		public static string AddBS(string strPath)
 		{
 			strPath = strPath.Trim();
-			if (strPath.Substring(strPath.Length - 1) != "\\")
+			if (strPath.Substring(strPath.Length - 1) != Path.DirectorySeparatorChar.ToString())
 			{
-				strPath += "\\";
+				strPath += Path.DirectorySeparatorChar;
 			}
 			return strPath;
 		}
@@ -40,7 +40,7 @@ namespace GalleryCreator
 		{
 			string strLastFolder = "";
 			strPath = RemoveBS(strPath);
-			int lastSlash = strPath.LastIndexOf("\\");
+			int lastSlash = strPath.LastIndexOf(Path.DirectorySeparatorChar);
 			if (lastSlash > 0)
 			{
 				strLastFolder = strPath.Substring(lastSlash + 1);

@@ -1,0 +1,6 @@
+namespace GalleryCreator
+{
+	public class ImageItem: BaseItem
+	{
+	}
+}
