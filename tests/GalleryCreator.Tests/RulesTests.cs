@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace GalleryCreator.Tests
@@ -121,7 +123,8 @@ namespace GalleryCreator.Tests
 
             AnsweringView view = Run(new AnsweringView { SourceFolder = "Yes, I have donated" });
             Assert.Equal("Donated", view.Outcome);
-            Assert.Equal(Source, view.SourceFolder);
+            // Core puts the source folder back right after it raises Donated, on its own thread
+            Assert.True(SpinWait.SpinUntil(() => view.SourceFolder == Source, TimeSpan.FromSeconds(10)));
             Assert.False(Directory.Exists(Output));
             Settings.Reload();
             Assert.True(Settings.IsDonated);
