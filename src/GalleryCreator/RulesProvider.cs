@@ -85,7 +85,7 @@ namespace GalleryCreator
 
                 string lchtml = html.ToLower();
 
-                if (lchtml.IndexOf("<%wg%>") < 0)
+                if (lchtml.IndexOf("<%wg%>", lchtml.IndexOf("<head") + 1) < 0)
                 {
                     msg = "The <%WG%> code in Master Page \"" + master + "\" was not found.";
                 }

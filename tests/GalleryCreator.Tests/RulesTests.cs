@@ -77,6 +77,11 @@ namespace GalleryCreator.Tests
             AnsweringView view = Run(new AnsweringView());
             Assert.Contains("The <%WG%> code in Master Page", Assert.Single(view.Messages));
             Assert.False(IndexExists(".aspx"));
+
+            File.WriteAllText(master, "<%WG%><html><head></head><body></body></html>");
+            view = Run(new AnsweringView());
+            Assert.Contains("The <%WG%> code in Master Page", Assert.Single(view.Messages));
+            Assert.False(IndexExists(".aspx"));
         }
 
         [Fact]
