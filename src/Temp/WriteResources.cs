@@ -22,25 +22,13 @@ namespace GalleryCreator
 			ResourceWriter rw=new ResourceWriter(write_path);
 			try
 			{
-				string path1="library-g4"+Path.DirectorySeparatorChar;
-				string resource_name1="default";
-				WriteBox(rw, path1, resource_name1);
-				
-                string path2="library-g4"+Path.DirectorySeparatorChar+"lytebox"+Path.DirectorySeparatorChar;
-                string resource_name2="lytebox";
-				WriteBox(rw, path2, resource_name2);
-				
-                string path3="library-g4"+Path.DirectorySeparatorChar+"swf"+Path.DirectorySeparatorChar;
-                string resource_name3="swf";
-				WriteBox(rw, path3, resource_name3);
-
-                string path4="library-g4"+Path.DirectorySeparatorChar+"videobox"+Path.DirectorySeparatorChar;
-                string resource_name4="videobox";
-				WriteBox(rw, path4, resource_name4);
+				WriteBox(rw, "library-g4"+Path.DirectorySeparatorChar, "default");
+				WriteBox(rw, "library-g4"+Path.DirectorySeparatorChar+"lytebox"+Path.DirectorySeparatorChar, "lytebox");
+				WriteBox(rw, "library-g4"+Path.DirectorySeparatorChar+"swf"+Path.DirectorySeparatorChar, "swf");
+				WriteBox(rw, "library-g4"+Path.DirectorySeparatorChar+"videobox"+Path.DirectorySeparatorChar, "videobox");
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				string s=e.Message;
 			}
 			finally
 			{
@@ -82,7 +70,7 @@ namespace GalleryCreator
 					}
 					finally
 					{
-						if (fs != null) ((IDisposable)fs).Dispose();
+						if (fs != null) fs.Dispose();
 					}
 				}
 				else // .js, .css, etc...
