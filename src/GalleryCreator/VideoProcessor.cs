@@ -12,7 +12,7 @@ namespace GalleryCreator
 			}
 
 			// Copy thumbnail
-			bool isDefault = (item.Preview == null || !File.Exists(@item.Preview.File));
+			bool isDefault = (item.Preview == null || !File.Exists(item.Preview.File));
 			string source = isDefault ? Settings.OutputFolderWithBackslash + Settings.LibraryFolderName + Path.DirectorySeparatorChar + Settings.LibVideoboxFolderName + Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar + Settings.DefaultVideoPreviewFileName : item.Preview.File;
 			string fileThumb = Path.GetFileName(source);
 			string destFileThumb = Settings.OutputFolderWithBackslash + currentDirectory + Path.DirectorySeparatorChar + Settings.MediaFolderName + Path.DirectorySeparatorChar + Settings.ThumbsFolderName + Path.DirectorySeparatorChar + fileThumb;

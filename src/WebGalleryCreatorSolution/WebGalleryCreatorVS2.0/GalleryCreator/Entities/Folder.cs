@@ -79,7 +79,6 @@ namespace GalleryCreator
 		public BaseItem[] GetChildItems()
 		{
 			List<BaseItem> list = new List<BaseItem>();
-			new BaseItemByFileNameComparer();
 			if (Folders != null)
 			{
 				Array.Sort(Folders, new BaseItemByFileNameComparer());
