@@ -32,9 +32,9 @@ namespace GalleryCreator
 			
 			if (Directory.Exists(srcFolder))
 			{
-				int fils = _GetFilesCount(srcFolder, _settings.HandledExtensions, htmlMetadata.ProcessSubfolders);
+				int filesCount = _GetFilesCount(srcFolder, _settings.HandledExtensions, htmlMetadata.ProcessSubfolders);
 
-				if (fils > 0)
+				if (filesCount > 0)
 				{
 					if (Directory.Exists(destFolder))
 					{
@@ -173,12 +173,10 @@ namespace GalleryCreator
 
 			foreach (string lib in libs)
 			{
-				#region 2.1.7
 				//-------------------------------------------------------------------------
 				if (!htmlMetadata.IncludeLytebox && lib == "lytebox") { continue; }
 				if (!htmlMetadata.IncludeVideobox && (lib == "swf" || lib == "videobox")) { continue; }
 				//-------------------------------------------------------------------------
-				#endregion
 
 				string libfol = libFolder + (lib == "default" ? "" : lib + Path.DirectorySeparatorChar);
 				_CreateBoxFiles(rm, lib, libfol, _view.Type);
@@ -262,12 +260,12 @@ namespace GalleryCreator
 					BaseItem[] files = _GetFiles(subFldr, extension);
 					Folder[] subFolders = _GetFolders(fol, extension);
 					// Checking if the folder has any files... or subFolders with files
-					int fls = 0;
+					int subFolderCount = 0;
 					foreach (var sub in subFolders) {
 						// skip parent folder
-						if (sub.File != Folder.ParentFolderFile) { fls++;}
+						if (sub.File != Folder.ParentFolderFile) { subFolderCount++;}
 						}
-					if (fls + files.Length > 0)
+					if (subFolderCount + files.Length > 0)
 					{
 						fol.Files = files;
 						fol.Folders = subFolders;

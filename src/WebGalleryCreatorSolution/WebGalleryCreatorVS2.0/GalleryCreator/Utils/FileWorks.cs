@@ -61,8 +61,8 @@ namespace GalleryCreator
 				if (File.Exists(strPath)) { File.Delete(strPath); }
 				using (FileStream fs = File.Create(strPath))
 				{
-					byte[] title = new UTF8Encoding(true).GetBytes(strContent);
-					fs.Write(title, 0, title.Length);
+					byte[] bytes = new UTF8Encoding(true).GetBytes(strContent);
+					fs.Write(bytes, 0, bytes.Length);
 				}
 				return true;
 			}
